@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -17,27 +16,27 @@ public class scriptFiaba : MonoBehaviour
 		// Each branch destroys the other three books; with no match, all four stay.
 		if (sceltaanimalescript.animaleScelto == "leone")
 		{
-			UnityEngine.Object.Destroy(GameObject.Find("elefante_libro"));
-			UnityEngine.Object.Destroy(GameObject.Find("cane_libro"));
-			UnityEngine.Object.Destroy(GameObject.Find("gatto_libro"));
+			Destroy(GameObject.Find("elefante_libro"));
+			Destroy(GameObject.Find("cane_libro"));
+			Destroy(GameObject.Find("gatto_libro"));
 		}
 		else if (sceltaanimalescript.animaleScelto == "cane")
 		{
-			UnityEngine.Object.Destroy(GameObject.Find("leone_libro"));
-			UnityEngine.Object.Destroy(GameObject.Find("elefante_libro"));
-			UnityEngine.Object.Destroy(GameObject.Find("gatto_libro"));
+			Destroy(GameObject.Find("leone_libro"));
+			Destroy(GameObject.Find("elefante_libro"));
+			Destroy(GameObject.Find("gatto_libro"));
 		}
 		else if (sceltaanimalescript.animaleScelto == "gatto")
 		{
-			UnityEngine.Object.Destroy(GameObject.Find("leone_libro"));
-			UnityEngine.Object.Destroy(GameObject.Find("elefante_libro"));
-			UnityEngine.Object.Destroy(GameObject.Find("cane_libro"));
+			Destroy(GameObject.Find("leone_libro"));
+			Destroy(GameObject.Find("elefante_libro"));
+			Destroy(GameObject.Find("cane_libro"));
 		}
 		else if (sceltaanimalescript.animaleScelto == "elefante")
 		{
-			UnityEngine.Object.Destroy(GameObject.Find("leone_libro"));
-			UnityEngine.Object.Destroy(GameObject.Find("cane_libro"));
-			UnityEngine.Object.Destroy(GameObject.Find("gatto_libro"));
+			Destroy(GameObject.Find("leone_libro"));
+			Destroy(GameObject.Find("cane_libro"));
+			Destroy(GameObject.Find("gatto_libro"));
 		}
 	}
 
