@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Plays one narration clip per slide of a four-slide tale and keeps the mute choice across slide
@@ -104,13 +105,13 @@ public class audioFiaba : MonoBehaviour
 		{
 			sounds[ScrollSnapRect.currentSlide].mute = true;
 			canMute = false;
-			GameObject.Find("Button Audio").GetComponent<UnityEngine.UI.Image>().sprite = imageButtonOff;
+			GameObject.Find("Button Audio").GetComponent<Image>().sprite = imageButtonOff;
 		}
 		else
 		{
 			sounds[ScrollSnapRect.currentSlide].mute = false;
 			canMute = true;
-			GameObject.Find("Button Audio").GetComponent<UnityEngine.UI.Image>().sprite = imageButtonOn;
+			GameObject.Find("Button Audio").GetComponent<Image>().sprite = imageButtonOn;
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Five-slide variant of audioFiaba, with one narration clip per slide.
@@ -113,13 +114,13 @@ public class audioFiaba_lunga : MonoBehaviour
 		{
 			sounds[ScrollSnapRect.currentSlide].mute = true;
 			canMute = false;
-			GameObject.Find("Button Audio").GetComponent<UnityEngine.UI.Image>().sprite = imageButtonOff;
+			GameObject.Find("Button Audio").GetComponent<Image>().sprite = imageButtonOff;
 		}
 		else
 		{
 			sounds[ScrollSnapRect.currentSlide].mute = false;
 			canMute = true;
-			GameObject.Find("Button Audio").GetComponent<UnityEngine.UI.Image>().sprite = imageButtonOn;
+			GameObject.Find("Button Audio").GetComponent<Image>().sprite = imageButtonOn;
 		}
 	}
 }
